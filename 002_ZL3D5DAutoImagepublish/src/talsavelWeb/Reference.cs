@@ -5,6 +5,24 @@ using System.ComponentModel;
 using System.Web.Services.Protocols;
 
 namespace ZL_3D_5D_AutoImage_publish.talsavelWeb {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.3082")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Web.Services.WebServiceBindingAttribute(Name="talsavelLotterySoap", Namespace="http://tempuri.org/")]
+    public partial class talsavelLottery : System.Web.Services.Protocols.SoapHttpClientProtocol {
+        
+        public talsavelLottery() {
+            this.Url = global::ZL_3D_5D_AutoImage_publish.Properties.Settings.Default.ZL_3D_5D_AutoImage_publish_talsavelWeb_talsavelLottery;
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetVer", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string GetVer(string softName) {
+            object[] results = this.Invoke("GetVer", new object[] {
+                        softName});
+            return ((string)(results[0]));
+        }
+    }
+    
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "2.0.50727.3082")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
