@@ -245,7 +245,11 @@ namespace ZL_3D_5D_AutoImage_publish
         }
         private void InitBaseData()
         {
-            System.Configuration.ConfigurationManager.AppSettings["DataPath"] = Application.StartupPath + @"\AppData\Lottery3D.mdb";
+            System.Configuration.Configuration config = System.Configuration.ConfigurationManager.OpenExeConfiguration(System.Configuration.ConfigurationUserLevel.None);
+            config.AppSettings.Settings.Remove("DataPath");
+            config.AppSettings.Settings.Add("DataPath", Application.StartupPath + @"\AppData\Lottery3D.mdb");
+            config.Save();
+            System.Configuration.ConfigurationManager.RefreshSection("appSettings");
         }
 
         private void backgroundWorker_update_DoWork(object sender, DoWorkEventArgs e)
