@@ -8,6 +8,7 @@ for project in examples/DataAccessExample stubs/SqlServer; do
 done
 work=$(mktemp -d)
 mono stubs/SqlServer/bin/Debug/net48/SqlServer.exe 14330 "$work/example.db" > "$work/server.log" &
-trap 'kill $! 2>/dev/null; rm -rf "$work"' EXIT
-until (exec 3<>/dev/tcp/127.0.0.1/14330) 2>/dev/null; do sleep 0.2; done
+server=$!
+trap 'kill $server 2>/dev/null; rm -rf "$work"' EXIT
+until (exec 3<>/dev/tcp/127.0.0.1/14330) 2>/dev/null; do kill -0 $server; sleep 0.2; done
 mono examples/DataAccessExample/bin/Debug/net48/DataAccessExample.exe

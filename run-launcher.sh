@@ -16,8 +16,9 @@ trap 'rm -rf "$work"' EXIT
 echo "D35=$version" > "$work/versions.txt"
 if [ "$version" != down ]; then
   mono stubs/UpdateServer/bin/Debug/net48/UpdateServer.exe "$port" "$work/versions.txt" stubs/updateZL35D/bin/Debug/net48 &
-  trap 'kill $! 2>/dev/null; rm -rf "$work"' EXIT
-  until (exec 3<>/dev/tcp/127.0.0.1/$port) 2>/dev/null; do sleep 0.2; done
+  server=$!
+  trap 'kill $server 2>/dev/null; rm -rf "$work"' EXIT
+  until (exec 3<>/dev/tcp/127.0.0.1/$port) 2>/dev/null; do kill -0 $server; sleep 0.2; done
 fi
 run=""
 [ -n "$DISPLAY" ] || run="xvfb-run -a"
