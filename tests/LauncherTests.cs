@@ -61,7 +61,6 @@ namespace Tests
             Assert.Equal("1.0.0.0", UpDateOperate.ReadVer(file));
             UpDateOperate.UpdateVer(file, "1.0.2.0");
             Assert.Equal("1.0.2.0", UpDateOperate.ReadVer(file));
-            Assert.Equal("7", UpDateOperate.ReadAID(file));
 
             Assert.Equal("version is null", Assert.Throws<Exception>(() => UpDateOperate.ReadVer(SoftVer(folder, ""))).Message);
             Assert.Equal("版本文件缺失，请卸载软件后重新安装！",

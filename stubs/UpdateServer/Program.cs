@@ -53,7 +53,6 @@ namespace UpdateServer
                         string name = line.Substring(0, colon).Trim().ToLowerInvariant();
                         string value = line.Substring(colon + 1).Trim();
                         if (name == "content-length") length = int.Parse(value);
-                        if (name == "expect" && value.ToLowerInvariant() == "100-continue") Write(stream, Encoding.ASCII.GetBytes("HTTP/1.1 100 Continue\r\n\r\n"));
                     }
                     byte[] body = new byte[length];
                     for (int read = 0; read < length; )
