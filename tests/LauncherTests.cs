@@ -38,7 +38,8 @@ namespace Tests
         public void ClientVersionRules()
         {
             Assert.Equal(1003000, UpDateOperate.GetVerToInt_client("0.1.3.0"));
-            Assert.Equal(12034056, UpDateOperate.GetVerToInt_client("1.2.34.56"));
+            Assert.Equal(1002034056, UpDateOperate.GetVerToInt_client("1.2.34.56"));
+            Assert.True(UpDateOperate.GetVerToInt_client("1.10.0.0") < UpDateOperate.GetVerToInt_server("3.0.0.0"));
             Assert.Equal("Err10，请卸载软件后重新安装！", Assert.Throws<Exception>(() => UpDateOperate.GetVerToInt_client("1.0.0")).Message);
             Assert.Equal("Err11，请卸载软件后重新安装！", Assert.Throws<Exception>(() => UpDateOperate.GetVerToInt_client("1.0.1000.0")).Message);
             Assert.Equal("Err12，请卸载软件后重新安装！", Assert.Throws<Exception>(() => UpDateOperate.GetVerToInt_client("1.a.0.0")).Message);
@@ -47,7 +48,8 @@ namespace Tests
         [Fact]
         public void ServerVersionRules()
         {
-            Assert.Equal(10000001, UpDateOperate.GetVerToInt_server("1.0.0.1"));
+            Assert.Equal(1000000001, UpDateOperate.GetVerToInt_server("1.0.0.1"));
+            Assert.True(UpDateOperate.GetVerToInt_server("1.10.0.0") < UpDateOperate.GetVerToInt_client("2.0.0.0"));
             Assert.Equal("Err_Server01", Assert.Throws<Exception>(() => UpDateOperate.GetVerToInt_server("1.0.0.0.1")).Message);
             Assert.Equal("Err_Server02", Assert.Throws<Exception>(() => UpDateOperate.GetVerToInt_server("1.0.0.1234")).Message);
             Assert.Equal("Err_Server03", Assert.Throws<Exception>(() => UpDateOperate.GetVerToInt_server("1.0.x.1")).Message);

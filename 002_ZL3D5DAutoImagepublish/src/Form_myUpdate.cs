@@ -14,8 +14,8 @@ namespace ZL_3D_5D_AutoImage_publish
         private LinkLabel linkLabel_exit;
         private IContainer components = null;
 
-        int currVer;
-        int newestVer;
+        long currVer;
+        long newestVer;
         string newestVer_str;
         bool needUpdate;
         string basePath;//软件本身路径

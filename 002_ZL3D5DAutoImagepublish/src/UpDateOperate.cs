@@ -75,7 +75,7 @@ namespace ZL_3D_5D_AutoImage_publish
        }
 
        // 0.1.3.0=> 1003000
-       public static int GetVerToInt_client(string aver)
+       public static long GetVerToInt_client(string aver)
        {
            string strver = aver;
            string[] sArray = strver.Split('.');
@@ -97,25 +97,27 @@ namespace ZL_3D_5D_AutoImage_publish
            }
 
 
-           int verint=0;
+           long verint=0;
 
            string str1 = sArray[0];
            string str2 = sArray[1];
            string str3 = sArray[2];
            string str4 = sArray[3];
 
+           if (str2.Length == 1) str2 = "00" + str2;
+           else if (str2.Length == 2) str2 = "0" + str2;
            if (str3.Length == 1) str3 = "00" + str3;
            else if (str3.Length == 2) str3 = "0" + str3;
            if (str4.Length == 1) str4 = "00" + str4;
            else if (str4.Length == 2) str4 = "0" + str4;
            
            string strAll = str1 + str2 + str3 + str4;
-           verint= Convert.ToInt32(strAll);
+           verint= Convert.ToInt64(strAll);
 
            return verint;
        }
 
-       public static int GetVerToInt_server(string aver)
+       public static long GetVerToInt_server(string aver)
        {
            string strver = aver;
            string[] sArray = strver.Split('.');
@@ -137,20 +139,22 @@ namespace ZL_3D_5D_AutoImage_publish
            }
 
 
-           int verint = 0;
+           long verint = 0;
 
            string str1 = sArray[0];
            string str2 = sArray[1];
            string str3 = sArray[2];
            string str4 = sArray[3];
 
+           if (str2.Length == 1) str2 = "00" + str2;
+           else if (str2.Length == 2) str2 = "0" + str2;
            if (str3.Length == 1) str3 = "00" + str3;
            else if (str3.Length == 2) str3 = "0" + str3;
            if (str4.Length == 1) str4 = "00" + str4;
            else if (str4.Length == 2) str4 = "0" + str4;
 
            string strAll = str1 + str2 + str3 + str4;
-           verint = Convert.ToInt32(strAll);
+           verint = Convert.ToInt64(strAll);
 
            return verint;
        }
