@@ -202,12 +202,14 @@ namespace ZL_3D_5D_AutoImage_publish
        {
            try
            {
-               System.Diagnostics.Process pro = new System.Diagnostics.Process();
-               System.Environment.CurrentDirectory = environmentPath;
+               using (System.Diagnostics.Process pro = new System.Diagnostics.Process())
+               {
+                   System.Environment.CurrentDirectory = environmentPath;
 
-               pro.StartInfo.FileName = exefileName;
-               pro.Start();
-               pro.WaitForExit(10000);//等待进程10秒
+                   pro.StartInfo.FileName = exefileName;
+                   pro.Start();
+                   pro.WaitForExit(10000);//等待进程10秒
+               }
            }
            catch (Exception ex)
            {
