@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.IO;
 using System.Net;
 using System.Reflection;
@@ -93,6 +94,9 @@ namespace Tests
                 type.GetField("newestVer_str", flags).SetValue(form, "1.0.0.7");
                 type.GetMethod("AppUpdate", flags).Invoke(form, null);
                 Assert.Equal("", type.GetField("updateInfo", flags).GetValue(form));
+                type.GetMethod("InitBaseData", flags).Invoke(form, null);
+                Assert.Equal(System.Windows.Forms.Application.StartupPath + @"\AppData\Lottery3D.mdb",
+                    ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings["DataPath"].Value);
             }
 
             Assert.False(File.Exists(Path.Combine(app, "memo", "old.txt")));
