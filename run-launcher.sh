@@ -8,7 +8,7 @@ set -e
 cd "$(dirname "$0")"
 version=${1:-1.0.0.0}
 port=${PORT:-18080}
-for project in 002_ZL3D5DAutoImagepublish stubs/UpdateServer stubs/updateZL35D; do
+for project in ZL_3D_5D_AutoImage_publish stubs/UpdateServer stubs/updateZL35D; do
   dotnet build "$project" -v q -nologo | grep -E "error|Warn|Error" || true
 done
 work=$(mktemp -d)
@@ -22,4 +22,4 @@ if [ "$version" != down ]; then
 fi
 run=""
 [ -n "$DISPLAY" ] || run="xvfb-run -a"
-http_proxy=http://127.0.0.1:$port MONO_IOMAP=all $run mono 002_ZL3D5DAutoImagepublish/bin/Debug/net48/ZL_3D_5D_AutoImage_publish.exe
+http_proxy=http://127.0.0.1:$port MONO_IOMAP=all $run mono ZL_3D_5D_AutoImage_publish/bin/Debug/net48/ZL_3D_5D_AutoImage_publish.exe
