@@ -124,7 +124,7 @@ namespace ZL_3D_5D_AutoImage_publish
         /// 判断是否需要升级
         /// </summary>
         /// <returns></returns>
-        private bool nedd_start_Update()
+        private bool need_start_Update()
         {
             bool isNeed = true;
             if (!(isAvailableNet()))
@@ -197,7 +197,7 @@ namespace ZL_3D_5D_AutoImage_publish
                UpDateOperate.DownFile("http://downloads.example/Download/softupdate/updateZL35D.exe", downPath + "\\updateZL35D.exe");
 
                //step2：执行update程序
-               UpDateOperate.ExceuteDec(downPath, "updateZL35D.exe");
+               UpDateOperate.ExecuteDec(downPath, "updateZL35D.exe");
                UpDateOperate.DeleteFolder(basePath + "\\memo");
                UpDateOperate.DeleteFile(basePath + "\\ZL_3D_5D_AutoImage.dll");
                UpDateOperate.CopyDirectory(basePath, downPath + "\\updateZL35D");
@@ -214,7 +214,7 @@ namespace ZL_3D_5D_AutoImage_publish
 
         private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
         {
-            needUpdate = nedd_start_Update();
+            needUpdate = need_start_Update();
         }
 
         private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)

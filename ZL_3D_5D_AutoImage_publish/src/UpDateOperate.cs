@@ -198,7 +198,7 @@ namespace ZL_3D_5D_AutoImage_publish
        }
 
 
-       public static void ExceuteDec(string environmentPath, string exefileName)
+       public static void ExecuteDec(string environmentPath, string exefileName)
        {
            try
            {
