@@ -77,8 +77,7 @@ namespace ZL_3D_5D_AutoImage_publish
        // 0.1.3.0=> 1003000
        public static long GetVerToInt_client(string aver)
        {
-           string strver = aver;
-           string[] sArray = strver.Split('.');
+           string[] sArray = aver.Split('.');
            if (sArray.Length != 4)
            {
                throw new Exception("Err10，请卸载软件后重新安装！");
@@ -119,8 +118,7 @@ namespace ZL_3D_5D_AutoImage_publish
 
        public static long GetVerToInt_server(string aver)
        {
-           string strver = aver;
-           string[] sArray = strver.Split('.');
+           string[] sArray = aver.Split('.');
            if (sArray.Length != 4)
            {
                throw new Exception("Err_Server01");
